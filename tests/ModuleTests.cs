@@ -1,9 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
-using System.Reflection;
-using LessForestMap;
-using TaleWorlds.CampaignSystem;
-using TaleWorlds.Core;
+using TaleWorlds.MountAndBlade;
 using Xunit;
 
 namespace LessForestMap.Tests
@@ -11,20 +9,18 @@ namespace LessForestMap.Tests
     public class ModuleTests
     {
         [Theory]
-        [InlineData(0, "", "", ForestDensity.None)]
-        [InlineData(2, "Plain Forest Plain Plain Plain Plain Plain Plain Plain Forest", "Plain Forest", ForestDensity.None)]
-        [InlineData(3, "Forest Snow Forest Forest Snow Snow Snow Snow Snow Snow", "Forest Snow", ForestDensity.Low)]
-        [InlineData(8, "Plain Forest Forest Forest Forest Forest Forest Forest Forest Plain", "Plain Forest", ForestDensity.High)]
-        public void LoadedModuleGivesDistinctTerrainTypesAndDensity(int forestCount, string samples, string expected, ForestDensity expectedDensity)
+        [InlineData("0", ": None")]
+        [InlineData("1 Plain Forest Plain Plain", "Plain Forest: None")]
+        [InlineData("3 Forest Plain Forest Forest Plain Plain Plain Plain Plain Plain", "Forest Plain: Low")]
+        [InlineData("4 Plain Forest Forest Forest Forest", "Plain Forest: High")]
+        public void GameLoadsModuleAndGetsDistinctTerrainTypesAndDensity(string arguments, string expected)
         {
-            typeof(SubModule).GetMethod("OnSubModuleLoad", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(new SubModule(), null);
-            var terrainTypeSamples = samples.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)
-                .Select(name => (TerrainType)Enum.Parse(typeof(TerrainType), name)).ToList();
+            var output = new StringWriter();
+            Console.SetOut(output);
 
-            var terrainTypes = new PlayerEncounter().GetSceneProperties(terrainTypeSamples, forestCount, out ForestDensity density);
+            ModuleLauncher.Main(new[] { AppDomain.CurrentDomain.BaseDirectory }.Concat(arguments.Split(' ')).ToArray());
 
-            Assert.Equal(expected, string.Join(" ", terrainTypes));
-            Assert.Equal(expectedDensity, density);
+            Assert.Equal(expected, output.ToString().Trim());
         }
 
         [Fact]

@@ -13,9 +13,7 @@ namespace LessForestMap
     {
 
         private static bool Prefix(PlayerEncounter __instance, ref List<TerrainType> __result, ref List<TerrainType> terrainTypeSamples, ref int forestCount, out ForestDensity forestDensity)
-            {
-
-
+        {
             forestDensity = ForestDensity.None;
             // Float division, so with no samples 0/0 gives NaN, every comparison fails and density
             // stays None.
@@ -31,7 +29,6 @@ namespace LessForestMap
             {
                 forestDensity = ForestDensity.High;
             }
-            
 
             __result = new List<TerrainType>();
             foreach (TerrainType terrainType in terrainTypeSamples)
@@ -42,7 +39,6 @@ namespace LessForestMap
                     __result.Add(terrainType);
                 }
             }
-
 
             return false; // don't run original
         }

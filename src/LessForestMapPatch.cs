@@ -17,7 +17,7 @@ namespace LessForestMap
             forestDensity = ForestDensity.None;
             // Float division, so with no samples 0/0 gives NaN, every comparison fails and density
             // stays None.
-            float forestRatio = ((float)forestCount / (float)terrainTypeSamples.Count);
+            float forestRatio = (float)forestCount / terrainTypeSamples.Count;
 
             // For example, 3 forest samples out of 10 give 0.3 (Low), and 8 out of 10 give 0.8
             // (High).
